@@ -6,9 +6,9 @@ namespace LauncherXP
 	{
 		private static void Main(string[] args)
 		{
-			string text = "1.0";
+			string version = "1.0";
 			Console.Title = "GoodBlox Launcher";
-			Console.WriteLine("GoodBlox Launcher " + text);
+			Console.WriteLine("GoodBlox Launcher " + version);
 			if (args.Length < 1)
 			{
 				Console.ForegroundColor = ConsoleColor.DarkGreen;
