@@ -24,12 +24,12 @@ namespace LauncherXP
 			for (int i = 0; i < args.Length; i++)
 			{
 				byte[] array2 = Convert.FromBase64String(Program.ProcessInput(args[i]).Replace("goodbloxplayer", "").Replace(":", ""));
-				string text3 = System.Text.Encoding.UTF8.GetString(array2);
+				string commandLine = System.Text.Encoding.UTF8.GetString(array2);
 				Console.ForegroundColor = ConsoleColor.DarkGreen;
 				Console.WriteLine("GoodBlox Client is now starting..");
 				System.Diagnostics.Process process2 = new System.Diagnostics.Process();
 				process2.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + "GoodBloxApp.exe";
-				process2.StartInfo.Arguments = text3;
+				process2.StartInfo.Arguments = commandLine;
 				process2.Start();
 				Console.ForegroundColor = ConsoleColor.DarkGreen;
 				Console.WriteLine("GoodBlox Client is now loading..");
